@@ -4,7 +4,7 @@ namespace AppManager
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using AppManager.Properties;
+	using global::AppManager.Properties;
 
 	public partial class RDR2
 	{

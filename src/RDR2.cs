@@ -12,7 +12,7 @@ namespace AppManager
 	using System.Threading;
 	using System.Threading.Tasks;
 	using System.Windows.Forms;
-	using AppManager.Properties;
+	using global::AppManager.Properties;
 
 	public partial class RDR2 : Form
 	{
@@ -23,7 +23,7 @@ namespace AppManager
 		/// <summary>
 		/// Folder of that file, used as the working directory for the attrib commands.
 		/// </summary>
-		private string pathLow = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Rockstar Games\\Red Dead Redemption 2\\Settings\\";
+		private string pathLow = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Rockstar Games\\Red Dead Redemption 2\\Settings";
 		private bool IsON = false;
 		private bool toRight = false;
 		private bool IsON1;

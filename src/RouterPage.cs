@@ -2,9 +2,10 @@ namespace AppManager
 {
 	using System;
 	using System.ComponentModel;
+	using System.Configuration;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using AppManager.Properties;
+	using global::AppManager.Properties;
 
 	public partial class RouterPage : Form
 	{
@@ -36,7 +37,7 @@ namespace AppManager
 			webBrowser1.Name = "webBrowser1";
 			webBrowser1.Size = new Size(1123, 560);
 			webBrowser1.TabIndex = 0;
-			webBrowser1.Url = new Uri("http://192.168.0.1", UriKind.Absolute);
+			webBrowser1.Url = new Uri(ConfigurationManager.AppSettings["routerUrl"], UriKind.Absolute);
 
 			this.AutoScaleDimensions = new SizeF(8f, 16f);
 			this.AutoScaleMode = AutoScaleMode.Font;
