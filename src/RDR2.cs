@@ -256,8 +256,8 @@ namespace AppManager
 		}
 
 		/// <summary>
-		/// Decompresses the gzip sound resource and plays it on the UI thread. The streams are
-		/// disposed as soon as Play returns.
+		/// Decompresses the gzip sound resource and plays it on the UI thread. Load reads the whole
+		/// sound before the streams are disposed, since Mono's Play reads it later on a pool thread.
 		/// </summary>
 		private void Sound()
 		{
@@ -267,7 +267,11 @@ namespace AppManager
 				{
 					using (MemoryStream stream = new MemoryStream(Resources.soundSwitch))
 					using (GZipStream gzip = new GZipStream(stream, CompressionMode.Decompress))
-						new SoundPlayer(gzip).Play();
+					{
+						SoundPlayer player = new SoundPlayer(gzip);
+						player.Load();
+						player.Play();
+					}
 				}));
 			}).Start();
 		}

@@ -19,8 +19,8 @@ namespace AppManager.Tests
 
 	/// <summary>
 	/// WinForms under Mono keeps each window on the thread that made it, so every test body runs
-	/// on one long-lived thread; the forms a test leaves open are closed after it, and the
-	/// program's registry key is reset before it.
+	/// on one long-lived thread. The program's registry key is removed before and after each
+	/// test, and the forms, processes and files that a test leaves are removed after it.
 	/// </summary>
 	public static class Ui
 	{
@@ -59,6 +59,7 @@ namespace AppManager.Tests
 					foreach (var process in running.Where(p => !p.HasExited)) process.Kill();
 					running.Clear();
 					if (Directory.Exists(Root)) Directory.Delete(Root, true);
+					Registry.CurrentUser.DeleteSubKeyTree("Software\\AppManager", false);
 					done.Set();
 				}
 			});
