@@ -53,15 +53,17 @@ namespace AppManager.Tests
 					body();
 				}
 				catch (Exception ex) { error = ex; }
-				finally
+				try
 				{
 					foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
 					foreach (var process in running.Where(p => !p.HasExited)) process.Kill();
 					running.Clear();
 					if (Directory.Exists(Root)) Directory.Delete(Root, true);
+					File.Delete(StubLog);
 					Registry.CurrentUser.DeleteSubKeyTree("Software\\AppManager", false);
-					done.Set();
 				}
+				catch (Exception ex) { error = error ?? ex; }
+				done.Set();
 			});
 			done.Wait();
 			if (error != null) ExceptionDispatchInfo.Capture(error).Throw();

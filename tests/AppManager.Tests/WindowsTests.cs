@@ -174,17 +174,19 @@ namespace AppManager.Tests
 			using (Serve("http://127.0.0.1:18731/", path => path == "/version.txt" ? System.Text.Encoding.ASCII.GetBytes(version) : program))
 			{
 				string newer = Path.Combine(AppContext.BaseDirectory, "AppManager_99.0.exe");
+				string older = Path.Combine(AppContext.BaseDirectory, "AppManager_0.9.exe");
 				try
 				{
 					Ui.Window();
 					Assert.Equal(program, File.ReadAllBytes(newer));
 					version = "0.9";
 					CheckUpdater.CheckAndDownloadUpdate();
-					Assert.False(File.Exists(Path.Combine(AppContext.BaseDirectory, "AppManager_0.9.exe")));
+					Assert.False(File.Exists(older));
 				}
 				finally
 				{
 					File.Delete(newer);
+					File.Delete(older);
 				}
 			}
 		});
