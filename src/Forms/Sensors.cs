@@ -14,6 +14,7 @@ namespace AppManager.Forms
 		private Label labelSensors;
 		private Timer timerRefresh;
 		private IContainer components = null;
+		private string processor = SysInfo.ProcessorName();
 		private string videoCard;
 
 		public Sensors()
@@ -51,7 +52,7 @@ namespace AppManager.Forms
 		{
 			var info = new ComputerInfo();
 			ulong used = info.TotalPhysicalMemory - info.AvailablePhysicalMemory;
-			labelSensors.Text = "ЦП: " + SysInfo.ProcessorName()
+			labelSensors.Text = "ЦП: " + processor
 				+ "\nВидеокарта: " + videoCard
 				+ "\nТемпература: " + Temperatures()
 				+ "\nОЗУ: " + used / 1048576 + " из " + info.TotalPhysicalMemory / 1048576 + " МБ (" + used * 100 / info.TotalPhysicalMemory + "%)";

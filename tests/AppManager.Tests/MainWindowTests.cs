@@ -80,8 +80,9 @@ namespace AppManager.Tests
 		[Fact]
 		public void LeftClick_StartsTheLauncherAndSaysWhenItAlreadyRuns() => Ui.Run(() =>
 		{
-			string marker = Path.Combine(Ui.Folder("Steam"), "started");
-			Ui.Saved("pSteam", Ui.Executable(Path.Combine(Ui.Root, "Steam", "steam.exe"), marker));
+			string folder = Ui.Folder("Steam");
+			string marker = Path.Combine(folder, "started");
+			Ui.Saved("pSteam", Ui.Executable(Path.Combine(folder, "steam.exe"), marker));
 			var window = Ui.Window();
 			Ui.Click(Ui.Get<PictureBox>(window, "SteamS"), MouseButtons.Left);
 			Assert.True(Ui.Until(() => File.Exists(marker)));
@@ -134,16 +135,18 @@ namespace AppManager.Tests
 		[Fact]
 		public void XButton1_WritesTheDS4WindowsProfiles() => Ui.Run(() =>
 		{
-			string ds4 = Ui.Executable(Path.Combine(Ui.Folder("DS4Windows"), "DS4Windows.exe"), "/dev/null");
+			string folder = Ui.Folder("DS4Windows");
+			string profiles = Path.Combine(folder, "Profiles");
+			string ds4 = Ui.Executable(Path.Combine(folder, "DS4Windows.exe"), "/dev/null");
 			Ui.Saved("pDS4W", ds4);
 			var window = Ui.Window();
 			Ui.Click(Ui.Get<PictureBox>(window, "ds4windows"), MouseButtons.XButton1);
 			Assert.Contains("Could not find", Notice());
 
-			Directory.CreateDirectory(Path.Combine(Ui.Root, "DS4Windows", "Profiles"));
+			Directory.CreateDirectory(profiles);
 			Ui.Click(Ui.Get<PictureBox>(window, "ds4windows"), MouseButtons.XButton1);
-			Assert.Equal(global::AppManager.Properties.Resources.Default, File.ReadAllText(Path.Combine(Ui.Root, "DS4Windows", "Profiles", "Default.xml")));
-			Assert.Contains("<OutputContDevice>X360</OutputContDevice>", File.ReadAllText(Path.Combine(Ui.Root, "DS4Windows", "Profiles", "xbox.xml")));
+			Assert.Equal(global::AppManager.Properties.Resources.Default, File.ReadAllText(Path.Combine(profiles, "Default.xml")));
+			Assert.Contains("<OutputContDevice>X360</OutputContDevice>", File.ReadAllText(Path.Combine(profiles, "xbox.xml")));
 			Assert.Contains("Профили для DS4Windows\nбыли загружены", Notice());
 		});
 

@@ -121,8 +121,9 @@ namespace AppManager.Tests
 		[Fact]
 		public void Settings_SavesATypedPathThatTheNextSearchFindsAndStarts() => Ui.Run(() =>
 		{
-			string marker = Path.Combine(Ui.Folder("DS4Windows"), "started");
-			string ds4 = Ui.Executable(Path.Combine(Ui.Root, "DS4Windows", "DS4Windows.exe"), marker);
+			string folder = Ui.Folder("DS4Windows");
+			string marker = Path.Combine(folder, "started");
+			string ds4 = Ui.Executable(Path.Combine(folder, "DS4Windows.exe"), marker);
 			Ui.Saved("pSteam", "/saved/steam.exe");
 			var window = Ui.Window();
 			Ui.Get<Button>(window, "Bandicam").PerformClick();
