@@ -514,9 +514,9 @@ namespace AppManager
         /// </summary>
         private void DrawRect(System.Windows.Forms.Control pictureBox, Color color, int x = 1, int y = 1)
         {
-            Pen p = new Pen(color);
-            Graphics graphics = pictureBox.CreateGraphics();
-            graphics.DrawRectangle(p, x, y, pictureBox.Width - 1, pictureBox.Height - 1);
+            using (Pen p = new Pen(color))
+            using (Graphics graphics = pictureBox.CreateGraphics())
+                graphics.DrawRectangle(p, x, y, pictureBox.Width - 1, pictureBox.Height - 1);
         }
 
         /// <summary>
@@ -1207,7 +1207,7 @@ namespace AppManager
         /// Each branch looks for the uninstaller next to the stored executable. Removing 10
         /// characters strips "\steam.exe" and removing 20 strips "\LauncherPatcher.exe". For
         /// Ubisoft, removing 24 characters drops the 23-character file name and the separator
-        /// before it. files[0] throws IndexOutOfRange when no uninstaller is found.
+        /// before it. Nothing runs when no uninstaller is found.
         /// </summary>
         private void UninstallMethod(string who)
         {
@@ -1218,7 +1218,7 @@ namespace AppManager
                 {
                     path = pSteam.Remove(pSteam.Length - 10);
                     var files = Directory.GetFiles(path, "uninstall.exe", SearchOption.TopDirectoryOnly);
-                    Process.Start(files[0]);
+                    if (files.Length > 0) Process.Start(files[0]);
                 }
             }
             else if (who == "R*" && (pRockstar != "" || pRockstar != null))
@@ -1227,7 +1227,7 @@ namespace AppManager
                 {
                     path = pRockstar.Remove(pRockstar.Length - 20);
                     var files = Directory.GetFiles(path, "uninstall.exe", SearchOption.TopDirectoryOnly);
-                    Process.Start(files[0]);
+                    if (files.Length > 0) Process.Start(files[0]);
                 }
             }
             else if (who == "Discord" && (pDiscord != "" || pDiscord != null))
@@ -1237,11 +1237,11 @@ namespace AppManager
                     // Discord is removed through its Update.exe with -uninstall. The "deleted"
                     // notice appears as soon as the command starts, not when removal has finished.
                     var files = Directory.GetFiles(@"C:\Users\" + userName + @"\AppData\Local\Discord", "Update.exe", SearchOption.TopDirectoryOnly);
-                    if (files[0] != null)
+                    if (files.Length > 0)
                     {
                         Cmd("\"" + files[0] + "\"" + " -uninstall");
+                        new Notyfication().Loading("Discord был удалён", false, 3500);
                     }
-                    new Notyfication().Loading("Discord был удалён", false, 3500);
                 }
             }
             else if (who == "EA")
@@ -1257,7 +1257,7 @@ namespace AppManager
                 {
                     path = pUplay.Remove(pUplay.Length - 24);
                     var files = Directory.GetFiles(path, "Uninstall.exe", SearchOption.TopDirectoryOnly);
-                    Process.Start(files[0]);
+                    if (files.Length > 0) Process.Start(files[0]);
                 }
             }
             else if (who == "Epic")

@@ -12,6 +12,7 @@ namespace AppManager
 	using System.Threading;
 	using System.Threading.Tasks;
 	using System.Windows.Forms;
+	using global::AppManager.Forms;
 	using global::AppManager.Properties;
 
 	public partial class RDR2 : Form
@@ -32,11 +33,15 @@ namespace AppManager
 		private Color targetColor = Color.LightBlue;
 		private Random rnd = new Random();
 		private bool need = true;
+		/// <summary>
+		/// Counts the countdowns started; a countdown ends once a newer one has started.
+		/// </summary>
+		private int timers = 0;
 		private int min = 30;
 		private List<IPAddress> addresses = new List<IPAddress>();
 		/// <summary>
-		/// set is true once the two firewall rules have been added; active says whether they are
-		/// currently enabled.
+		/// set is true once adding the two firewall rules has been tried; active says whether they
+		/// are currently made and enabled.
 		/// </summary>
 		private bool set = false;
 		private bool active = false;
@@ -112,9 +117,8 @@ namespace AppManager
 		}
 
 		/// <summary>
-		/// Clears the read-only flag, replaces every oldapi with NewApi in the file text, then sets
-		/// the flag again. The attrib processes are not waited on, so the flag change may not be
-		/// done when the file is opened.
+		/// Clears the read-only flag and waits for that, replaces every oldapi with NewApi in the
+		/// file text, then sets the flag again without waiting.
 		/// </summary>
 		private void SetAPI(string oldapi, string NewApi)
 		{
@@ -123,7 +127,7 @@ namespace AppManager
 				FileName = "cmd",
 				Arguments = $"/c cd /d \"{pathLow}\" && attrib -r system.xml"
 			};
-			Process.Start(psi).Dispose();
+			using (var attrib = Process.Start(psi)) attrib.WaitForExit();
 			var text = string.Empty;
 
 			// The whole file is read and closed before the writer truncates it.
@@ -220,15 +224,17 @@ namespace AppManager
 
 		/// <summary>
 		/// Counts down from lbTx minutes on a pool thread, one second at a time, and stops when
-		/// need becomes false. The display is updated through Invoke on the UI thread.
+		/// need becomes false, a newer countdown starts or the window is gone. The display is
+		/// updated through Invoke on the UI thread.
 		/// </summary>
 		private void StartTimer(Button button, int lbTx)
 		{
 			var ts = new TimeSpan(0, lbTx, 0);
+			int timer = ++timers;
 
 			Task.Factory.StartNew(() =>
 			{
-				while (ts >= TimeSpan.Zero && need == true)
+				while (ts >= TimeSpan.Zero && need == true && timer == timers)
 				{
 					try
 					{
@@ -247,7 +253,7 @@ namespace AppManager
 							Sound();
 						}
 					}
-					catch (Exception) { }
+					catch (Exception) { break; }
 				}
 			});
 
@@ -418,23 +424,19 @@ namespace AppManager
 
 		/// <summary>
 		/// First call adds both rules enabled. After that, each call re-creates the rules with the
-		/// opposite enabled state.
+		/// opposite enabled state. active stays false when a rule could not be made.
 		/// </summary>
 		private void SetRules()
 		{
 			string addresses = RDR2SoloLobby.GetRemoteAddresses(this.addresses);
 			if (!set)
 			{
-				RDR2SoloLobby.CreateInbound(addresses, true, false);
-				RDR2SoloLobby.CreateOutbound(addresses, true, false);
-				active = true;
+				active = RDR2SoloLobby.CreateInbound(addresses, true, false) & RDR2SoloLobby.CreateOutbound(addresses, true, false);
 				set = true;
 			}
 			else if (set && !active)
 			{
-				RDR2SoloLobby.CreateInbound(addresses, true, true);
-				RDR2SoloLobby.CreateOutbound(addresses, true, true);
-				active = true;
+				active = RDR2SoloLobby.CreateInbound(addresses, true, true) & RDR2SoloLobby.CreateOutbound(addresses, true, true);
 			}
 			else if (active && set)
 			{
@@ -446,7 +448,8 @@ namespace AppManager
 
 		/// <summary>
 		/// Turning off disables the rules and then removes both of them, but set stays true. The
-		/// next turn-on therefore goes through the re-create path.
+		/// next turn-on therefore goes through the re-create path. A failure is told, and a failed
+		/// turn-on leaves the switch off.
 		/// </summary>
 		private void button2_Click(object sender, EventArgs e)
 		{
@@ -454,15 +457,17 @@ namespace AppManager
 
 			if (IsON1)
 			{
-				SwitchImp(button2, true);
 				SetRules();
+				IsON1 = active;
+				SwitchImp(button2, active);
+				if (!active) new Notyfication().Loading("Не удалось создать правила брандмауэра", true, 3500);
 			}
 
 			else
 			{
 				SwitchImp(button2, false);
 				SetRules();
-				RDR2SoloLobby.DeleteRules();
+				if (!RDR2SoloLobby.DeleteRules()) new Notyfication().Loading("Не удалось удалить правила брандмауэра", true, 3500);
 			}
 		}
 

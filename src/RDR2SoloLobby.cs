@@ -8,15 +8,15 @@ namespace AppManager
 
 	/// <summary>
 	/// Manages two UDP block rules on local port 6672 through the Windows Firewall COM policy.
+	/// Each method returns false when the firewall refuses, e.g. without administrator rights.
 	/// </summary>
 	public class RDR2SoloLobby
 	{
-		public static void CreateOutbound(string addresses, bool enabled, bool toggle)
+		public static bool CreateOutbound(string addresses, bool enabled, bool toggle)
 		{
 			try
 			{
-				// Protocol 17 is UDP. All errors, including missing permission to change the
-				// firewall, are silently ignored.
+				// Protocol 17 is UDP.
 				var firewallRule = (INetFwRule)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FWRule"));
 				firewallRule.Action = NET_FW_ACTION_.NET_FW_ACTION_BLOCK;
 				firewallRule.Protocol = 17;
@@ -40,11 +40,12 @@ namespace AppManager
 					firewallPolicy.Rules.Remove(firewallRule.Name);
 					firewallPolicy.Rules.Add(firewallRule);
 				}
+				return true;
 			}
-			catch (Exception) { }
+			catch (Exception) { return false; }
 		}
 
-		public static void CreateInbound(string addresses, bool enabled, bool toggle)
+		public static bool CreateInbound(string addresses, bool enabled, bool toggle)
 		{
 			try
 			{
@@ -71,13 +72,15 @@ namespace AppManager
 					firewallPolicy.Rules.Remove(firewallRule.Name);
 					firewallPolicy.Rules.Add(firewallRule);
 				}
+				return true;
 			}
 			catch (Exception)
 			{
+				return false;
 			}
 		}
 
-		public static void DeleteRules()
+		public static bool DeleteRules()
 		{
 			try
 			{
@@ -86,11 +89,13 @@ namespace AppManager
 				var firewallRuleOutbound = (INetFwRule)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FWRule"));
 				firewallRuleOutbound.Name = "RDR2 Outbound";
 				var firewallPolicy = (INetFwPolicy2)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FwPolicy2"));
-				firewallPolicy.Rules.Remove(firewallRuleInbound.Name);
-				firewallPolicy.Rules.Remove(firewallRuleOutbound.Name);
+				try { firewallPolicy.Rules.Remove(firewallRuleInbound.Name); }
+				finally { firewallPolicy.Rules.Remove(firewallRuleOutbound.Name); }
+				return true;
 			}
 			catch (Exception)
 			{
+				return false;
 			}
 		}
 

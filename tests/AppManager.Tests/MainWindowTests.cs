@@ -114,8 +114,12 @@ namespace AppManager.Tests
 			string marker = Path.Combine(folder, "uninstalled");
 			string ds4 = Ui.Executable(Path.Combine(folder, "DS4Windows", "DS4Windows.exe"), marker);
 			Ui.Executable(Path.Combine(folder, "uninstall.exe"), marker);
-			Ui.Saved("pSteam", Ui.Executable(Path.Combine(folder, "steam.exe"), marker), "pOrigin", ds4, "pDS4W", ds4);
+			Ui.Saved("pSteam", Ui.Executable(Path.Combine(folder, "steam.exe"), marker), "pOrigin", ds4, "pDS4W", ds4, "pRockstar", Ui.Executable(Path.Combine(Ui.Folder("Rockstar"), "LauncherPatcher.exe"), marker));
 			var window = Ui.Window();
+
+			// No uninstaller beside the launcher: nothing runs.
+			Ui.ConfirmNextMessageBox();
+			Ui.Click(Ui.Get<PictureBox>(window, "RockstarS"), MouseButtons.Right);
 
 			Ui.ConfirmNextMessageBox();
 			Ui.Click(Ui.Get<PictureBox>(window, "SteamS"), MouseButtons.Right);

@@ -2,11 +2,14 @@ namespace AppManager.Tests
 {
 	using System;
 	using System.Collections.Generic;
+	using System.Diagnostics;
 	using System.Drawing;
 	using System.IO;
 	using System.Linq;
 	using System.Net;
+	using System.Threading;
 	using System.Windows.Forms;
+	using global::AppManager.Forms;
 	using Xunit;
 
 	public class RDR2Tests
@@ -62,19 +65,30 @@ namespace AppManager.Tests
 			Ui.Get<Button>(rdr2, "button1").PerformClick();
 			Assert.False(time.Visible);
 			Assert.Equal(Color.FromArgb(90, 90, 90), Ui.Pixel(Ui.Get<Button>(rdr2, "button1").Image));
+
+			// Turned on again within the second, only the new countdown runs; closing the window ends it.
+			var shown = new List<string>();
+			time.TextChanged += (s, e) => shown.Add(time.Text);
+			Ui.Call(rdr2, "RDR2_KeyDown", rdr2, new KeyEventArgs((Keys)68));
+			Ui.Get<Button>(rdr2, "button1").PerformClick();
+			Assert.True(Ui.Until(() => shown.Contains("00:29:58")));
+			Assert.DoesNotContain(shown, text => text.StartsWith("00:19"));
+			rdr2.Close();
+			TimeSpan cpu = Process.GetCurrentProcess().TotalProcessorTime;
+			Thread.Sleep(2000);
+			Assert.True(Process.GetCurrentProcess().TotalProcessorTime - cpu < TimeSpan.FromSeconds(0.5));
 		});
 
 		[Fact]
-		public void SoloSession_TogglesAndBlocksAllButTheGivenAddresses() => Ui.Run(() =>
+		public void SoloSession_SaysWhenTheFirewallRefusesAndBlocksAllButTheGivenAddresses() => Ui.Run(() =>
 		{
 			var rdr2 = Open();
 			var button = Ui.Get<Button>(rdr2, "button2");
-			button.PerformClick();
-			Assert.True(Ui.Get<bool>(rdr2, "set") && Ui.Get<bool>(rdr2, "active"));
-			Assert.Equal(Color.FromArgb(240, 140, 0), Ui.Pixel(button.Image));
+			// Mono has no firewall object: the rules are not made, the switch stays off and says so.
 			button.PerformClick();
 			Assert.False(Ui.Get<bool>(rdr2, "active"));
 			Assert.Equal(Color.FromArgb(90, 90, 90), Ui.Pixel(button.Image));
+			Assert.Contains("Не удалось создать правила брандмауэра", Application.OpenForms.OfType<Notyfication>().Select(n => Ui.Get<Label>(n, "labelText").Text));
 
 			var addresses = new[] { "10.0.0.5", "1.2.3.4" }.Select(IPAddress.Parse).ToList();
 			Assert.Equal("1.1.1.1-1.2.3.3,1.2.3.5-10.0.0.4,10.0.0.6-255.255.255.254", RDR2SoloLobby.GetRemoteAddresses(addresses));

@@ -34,6 +34,7 @@ namespace AppManager.Tests
 						if (body != null) context.Response.OutputStream.Write(body, 0, body.Length);
 						context.Response.Close();
 					}
+					catch (ObjectDisposedException) { return; }
 					catch (Exception) { }
 				}
 			}) { IsBackground = true }.Start();
