@@ -13,7 +13,7 @@ namespace AppManager.Tests
 
 	public class MainWindowTests
 	{
-		private static string Notice()
+		internal static string Notice()
 		{
 			return string.Join("\n", Application.OpenForms.OfType<Notyfication>().Select(n => Ui.Get<Label>(n, "labelText").Text));
 		}

@@ -9,7 +9,6 @@ namespace AppManager.Tests
 	using System.Net;
 	using System.Threading;
 	using System.Windows.Forms;
-	using global::AppManager.Forms;
 	using Xunit;
 
 	public class RDR2Tests
@@ -88,7 +87,7 @@ namespace AppManager.Tests
 			button.PerformClick();
 			Assert.False(Ui.Get<bool>(rdr2, "active"));
 			Assert.Equal(Color.FromArgb(90, 90, 90), Ui.Pixel(button.Image));
-			Assert.Contains("Не удалось создать правила брандмауэра", Application.OpenForms.OfType<Notyfication>().Select(n => Ui.Get<Label>(n, "labelText").Text));
+			Assert.Contains("Не удалось создать правила брандмауэра", MainWindowTests.Notice());
 
 			var addresses = new[] { "10.0.0.5", "1.2.3.4" }.Select(IPAddress.Parse).ToList();
 			Assert.Equal("1.1.1.1-1.2.3.3,1.2.3.5-10.0.0.4,10.0.0.6-255.255.255.254", RDR2SoloLobby.GetRemoteAddresses(addresses));
