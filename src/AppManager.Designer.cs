@@ -39,7 +39,7 @@ namespace AppManager
             this.searchBr = new System.Windows.Forms.Button();
             this.moreRDR = new System.Windows.Forms.Button();
             this.moreGTA = new System.Windows.Forms.Button();
-            this.check56 = new System.Windows.Forms.Button();
+            this.checkIp = new System.Windows.Forms.Button();
             this.ExitBrowser = new System.Windows.Forms.Button();
             this.timer = new System.Windows.Forms.Timer(this.components);
             this.timerFade = new System.Windows.Forms.Timer(this.components);
@@ -50,7 +50,7 @@ namespace AppManager
             this.searchApps = new System.Windows.Forms.Button();
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            this.TaskManager = new System.Windows.Forms.Button();
+            this.Shutdown = new System.Windows.Forms.Button();
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -72,7 +72,7 @@ namespace AppManager
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.Bandicam = new System.Windows.Forms.Button();
+            this.Settings = new System.Windows.Forms.Button();
             this.GTAVcrash = new System.Windows.Forms.Button();
             this.RDR2Crash = new System.Windows.Forms.Button();
             this.aboutProgram = new System.Windows.Forms.Button();
@@ -396,18 +396,18 @@ namespace AppManager
             this.moreGTA.UseVisualStyleBackColor = true;
             this.moreGTA.Click += new System.EventHandler(this.moreGTA_Click);
             // 
-            // check56
+            // checkIp
             // 
-            this.check56.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.check56.ForeColor = System.Drawing.Color.CornflowerBlue;
-            this.check56.Location = new System.Drawing.Point(522, 132);
-            this.check56.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.check56.Name = "check56";
-            this.check56.Size = new System.Drawing.Size(67, 47);
-            this.check56.TabIndex = 48;
-            this.check56.Text = "Проверка IP";
-            this.check56.UseVisualStyleBackColor = true;
-            this.check56.Click += new System.EventHandler(this.check56_Click);
+            this.checkIp.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.checkIp.ForeColor = System.Drawing.Color.CornflowerBlue;
+            this.checkIp.Location = new System.Drawing.Point(522, 132);
+            this.checkIp.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.checkIp.Name = "checkIp";
+            this.checkIp.Size = new System.Drawing.Size(67, 47);
+            this.checkIp.TabIndex = 48;
+            this.checkIp.Text = "Проверка IP";
+            this.checkIp.UseVisualStyleBackColor = true;
+            this.checkIp.Click += new System.EventHandler(this.checkIp_Click);
             // 
             // ExitBrowser
             // 
@@ -487,19 +487,19 @@ namespace AppManager
             this.openFileDialog1.FileName = "openFileDialog1";
             this.openFileDialog1.Title = "Choose file";
             // 
-            // TaskManager
+            // Shutdown
             // 
-            this.TaskManager.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.TaskManager.Font = new System.Drawing.Font("MV Boli", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.TaskManager.ForeColor = System.Drawing.Color.Red;
-            this.TaskManager.Location = new System.Drawing.Point(527, 178);
-            this.TaskManager.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.TaskManager.Name = "TaskManager";
-            this.TaskManager.Size = new System.Drawing.Size(123, 34);
-            this.TaskManager.TabIndex = 68;
-            this.TaskManager.Text = "Выключить";
-            this.TaskManager.UseVisualStyleBackColor = true;
-            this.TaskManager.Click += new System.EventHandler(this.TaskManager_Click);
+            this.Shutdown.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.Shutdown.Font = new System.Drawing.Font("MV Boli", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Shutdown.ForeColor = System.Drawing.Color.Red;
+            this.Shutdown.Location = new System.Drawing.Point(527, 178);
+            this.Shutdown.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.Shutdown.Name = "Shutdown";
+            this.Shutdown.Size = new System.Drawing.Size(123, 34);
+            this.Shutdown.TabIndex = 68;
+            this.Shutdown.Text = "Выключить";
+            this.Shutdown.UseVisualStyleBackColor = true;
+            this.Shutdown.Click += new System.EventHandler(this.Shutdown_Click);
             // 
             // timer2
             // 
@@ -719,17 +719,17 @@ namespace AppManager
             this.pictureBox1.TabIndex = 57;
             this.pictureBox1.TabStop = false;
             // 
-            // Bandicam
+            // Settings
             // 
-            this.Bandicam.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.Bandicam.Image = global::AppManager.Properties.Resources.setting;
-            this.Bandicam.Location = new System.Drawing.Point(595, 128);
-            this.Bandicam.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.Bandicam.Name = "Bandicam";
-            this.Bandicam.Size = new System.Drawing.Size(49, 46);
-            this.Bandicam.TabIndex = 47;
-            this.Bandicam.UseVisualStyleBackColor = true;
-            this.Bandicam.Click += new System.EventHandler(this.Bandicam_Click);
+            this.Settings.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.Settings.Image = global::AppManager.Properties.Resources.setting;
+            this.Settings.Location = new System.Drawing.Point(595, 128);
+            this.Settings.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.Settings.Name = "Settings";
+            this.Settings.Size = new System.Drawing.Size(49, 46);
+            this.Settings.TabIndex = 47;
+            this.Settings.UseVisualStyleBackColor = true;
+            this.Settings.Click += new System.EventHandler(this.Settings_Click);
             // 
             // GTAVcrash
             // 
@@ -803,7 +803,7 @@ namespace AppManager
             this.Controls.Add(this.SteamS);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.panel1);
-            this.Controls.Add(this.TaskManager);
+            this.Controls.Add(this.Shutdown);
             this.Controls.Add(this.pictureBox8);
             this.Controls.Add(this.pictureBox7);
             this.Controls.Add(this.pictureBox6);
@@ -813,8 +813,8 @@ namespace AppManager
             this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.ExitBrowser);
-            this.Controls.Add(this.check56);
-            this.Controls.Add(this.Bandicam);
+            this.Controls.Add(this.checkIp);
+            this.Controls.Add(this.Settings);
             this.Controls.Add(this.moreGTA);
             this.Controls.Add(this.moreRDR);
             this.Controls.Add(this.GTAVcrash);
@@ -897,8 +897,8 @@ namespace AppManager
         private System.Windows.Forms.Button GTAVcrash;
         private System.Windows.Forms.Button moreRDR;
         private System.Windows.Forms.Button moreGTA;
-        private System.Windows.Forms.Button Bandicam;
-        private System.Windows.Forms.Button check56;
+        private System.Windows.Forms.Button Settings;
+        private System.Windows.Forms.Button checkIp;
         private System.Windows.Forms.Button ExitBrowser;
         private System.Windows.Forms.Timer timer;
         private System.Windows.Forms.Timer timerFade;
@@ -915,7 +915,7 @@ namespace AppManager
         private System.Windows.Forms.PictureBox pictureBox7;
         private System.Windows.Forms.PictureBox pictureBox8;
         private System.Windows.Forms.Button searchApps;
-        private System.Windows.Forms.Button TaskManager;
+        private System.Windows.Forms.Button Shutdown;
         private System.Windows.Forms.NotifyIcon notifyIcon1;
         public System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.Timer timer2;

@@ -97,9 +97,9 @@ namespace AppManager
                 toolTip1.SetToolTip(dUplay, "Скачать Ubisoft Connect (Uplay)");
                 toolTip1.SetToolTip(dEpic, "Скачать Epic Games Launcher");
                 toolTip1.SetToolTip(dOrigin, "Скачать EA App");
-                toolTip1.SetToolTip(Bandicam, "Настройки");
-                toolTip1.SetToolTip(check56, "Получение сетевых данных по IP");
-                toolTip1.SetToolTip(TaskManager, "Выключение ПК через 3 секунды после нажатия");
+                toolTip1.SetToolTip(Settings, "Настройки");
+                toolTip1.SetToolTip(checkIp, "Получение сетевых данных по IP");
+                toolTip1.SetToolTip(Shutdown, "Выключение ПК через 3 секунды после нажатия");
                 toolTip1.SetToolTip(button1, "Перезагрузка ПК через 3 секунды после нажатия");
                 toolTip1.SetToolTip(Systeminfo, "Информация о данном ПК");
                 toolTip1.SetToolTip(RDR2Crash, "Закрыть RDR 2");
@@ -472,18 +472,18 @@ namespace AppManager
 
             Systeminfo.MouseClick += (s, e) =>
             {
-                Syinfo(e);
+                ShowSystemInfo(e);
             };
             label2.MouseClick += (s, e) =>
             {
-                Syinfo(e);
+                ShowSystemInfo(e);
             };
         }
         /// <summary>
         /// The left button opens one SysInfo window. The right button toggles the Sensors window:
         /// it opens one if none exists and otherwise closes the open one.
         /// </summary>
-        void Syinfo(MouseEventArgs e)
+        void ShowSystemInfo(MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -805,7 +805,7 @@ namespace AppManager
         private void moreGTA_Click(object sender, EventArgs e)
         {
         }
-        private void check56_Click(object sender, EventArgs e)
+        private void checkIp_Click(object sender, EventArgs e)
         {
             try
             {
@@ -814,7 +814,7 @@ namespace AppManager
             catch (Exception) { }
         }
 
-        private void Bandicam_Click(object sender, EventArgs e)
+        private void Settings_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1165,7 +1165,7 @@ namespace AppManager
         /// <summary>
         /// Windows shuts down after 3 seconds. Running "shutdown /a" in that time cancels it.
         /// </summary>
-        private void TaskManager_Click(object sender, EventArgs e) => Cmd("shutdown /s /t 3");
+        private void Shutdown_Click(object sender, EventArgs e) => Cmd("shutdown /s /t 3");
         private void AppMan_DoubleClick(object sender, EventArgs e)
         {
         }

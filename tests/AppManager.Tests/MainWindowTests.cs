@@ -202,7 +202,7 @@ namespace AppManager.Tests
 		public void ShutdownAndRestart_RunThroughCmd() => Ui.Run(() =>
 		{
 			var window = Ui.Window();
-			Ui.Get<Button>(window, "TaskManager").PerformClick();
+			Ui.Get<Button>(window, "Shutdown").PerformClick();
 			Ui.Get<Button>(window, "button1").PerformClick();
 			Assert.True(Ui.Until(() => Ui.Log() == "cmd /c shutdown /s /t 3\ncmd /c shutdown /r /t 3\n" || Ui.Log() == "cmd /c shutdown /r /t 3\ncmd /c shutdown /s /t 3\n"));
 		});

@@ -127,8 +127,8 @@ namespace AppManager.Tests
 			string ds4 = Ui.Executable(Path.Combine(folder, "DS4Windows.exe"), marker);
 			Ui.Saved("pSteam", "/saved/steam.exe");
 			var window = Ui.Window();
-			Ui.Get<Button>(window, "Bandicam").PerformClick();
-			Ui.Get<Button>(window, "Bandicam").PerformClick();
+			Ui.Get<Button>(window, "Settings").PerformClick();
+			Ui.Get<Button>(window, "Settings").PerformClick();
 			var settings = Assert.Single(Application.OpenForms.OfType<SettingsAppManager>());
 			var paths = Ui.Get<TextBox[]>(settings, "paths");
 			Assert.Equal("/saved/steam.exe", paths[0].Text);
@@ -147,7 +147,7 @@ namespace AppManager.Tests
 		public void IpWindow_LooksUpAnAddressAndOpensOneRouterPage() => Ui.Run(() =>
 		{
 			var window = Ui.Window();
-			Ui.Get<Button>(window, "check56").PerformClick();
+			Ui.Get<Button>(window, "checkIp").PerformClick();
 			var ip = Assert.IsType<Ip>(Ui.Open("IP"));
 			var address = Ui.Get<TextBox>(ip, "address");
 			var result = Ui.Get<Label>(ip, "result");
