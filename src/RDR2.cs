@@ -335,23 +335,23 @@ namespace AppManager
 		/// </summary>
 		private void RDR2_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyValue == 84 && e.Alt)
+			if (e.KeyValue == (int)Keys.T && e.Alt)
 			{
 				button1_Click(button1, null);
 			}
 
-			if (e.KeyValue == 83 && e.Alt)
+			if (e.KeyValue == (int)Keys.S && e.Alt)
 			{
 				button2_Click(button2, null);
 			}
 
-			if (e.KeyValue == 68)
+			if (e.KeyValue == (int)Keys.D)
 			{
 				toRight = true;
 				SwLabel(label3);
 			}
 
-			if (e.KeyValue == 65)
+			if (e.KeyValue == (int)Keys.A)
 			{
 				toRight = false;
 				SwLabel(label3);
