@@ -25,9 +25,9 @@ namespace AppManager
 		/// Folder of that file, used as the working directory for the attrib commands.
 		/// </summary>
 		private string pathLow = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Rockstar Games\\Red Dead Redemption 2\\Settings";
-		private bool IsON = false;
+		private bool timerOn = false;
 		private bool toRight = false;
-		private bool IsON1;
+		private bool soloOn;
 		private float step = 0f;
 		private Color currentColor = Color.Red;
 		private Color targetColor = Color.LightBlue;
@@ -117,10 +117,10 @@ namespace AppManager
 		}
 
 		/// <summary>
-		/// Clears the read-only flag and waits for that, replaces every oldapi with NewApi in the
+		/// Clears the read-only flag and waits for that, replaces every oldApi with newApi in the
 		/// file text, then sets the flag again without waiting.
 		/// </summary>
-		private void SetAPI(string oldapi, string NewApi)
+		private void SetAPI(string oldApi, string newApi)
 		{
 			ProcessStartInfo psi = new ProcessStartInfo
 			{
@@ -138,7 +138,7 @@ namespace AppManager
 
 			// Replace is ordinal and case-sensitive, and touches every occurrence, not only the
 			// API setting.
-			text = text.Replace(oldapi, NewApi);
+			text = text.Replace(oldApi, newApi);
 
 			using (var stream = new StreamWriter(path))
 			{
@@ -223,13 +223,13 @@ namespace AppManager
 		}
 
 		/// <summary>
-		/// Counts down from lbTx minutes on a pool thread, one second at a time, and stops when
+		/// Counts down the given minutes on a pool thread, one second at a time, and stops when
 		/// need becomes false, a newer countdown starts or the window is gone. The display is
 		/// updated through Invoke on the UI thread.
 		/// </summary>
-		private void StartTimer(Button button, int lbTx)
+		private void StartTimer(Button button, int minutes)
 		{
-			var ts = new TimeSpan(0, lbTx, 0);
+			var ts = new TimeSpan(0, minutes, 0);
 			int timer = ++timers;
 
 			Task.Factory.StartNew(() =>
@@ -282,9 +282,9 @@ namespace AppManager
 			}).Start();
 		}
 
-		public void SwitchImp(Button button, bool True)
+		public void SwitchImp(Button button, bool on)
 		{
-			if (True == true)
+			if (on)
 			{
 				if (button != null)
 				{
@@ -305,14 +305,14 @@ namespace AppManager
 			}
 		}
 		/// <summary>
-		/// Each click flips IsON. Turning off clears need so the running countdown loop ends, and a
+		/// Each click flips timerOn. Turning off clears need so the running countdown loop ends, and a
 		/// new countdown starts but exits at once.
 		/// </summary>
 		private void button1_Click(object sender, EventArgs e)
 		{
-			IsON = !IsON;
+			timerOn = !timerOn;
 
-			if (IsON)
+			if (timerOn)
 			{
 				need = true;
 				SwitchImp(button1, true);
@@ -365,7 +365,7 @@ namespace AppManager
 		private void SwLabel(Label label)
 		{
 			string[] values = { "5m>", "<10m>", "<15m>", "<20m>", "<30m>", "<48m" };
-			int[] values2 = { 5, 10, 15, 20, 30, 48 };
+			int[] minutes = { 5, 10, 15, 20, 30, 48 };
 
 			for (int i = 0; i < values.Length; i++)
 			{
@@ -373,11 +373,11 @@ namespace AppManager
 				{
 					if (toRight == true)
 					{
-						if (i != values.Length - 1 && i != values2.Length - 1)
+						if (i != values.Length - 1 && i != minutes.Length - 1)
 						{
 							SwitchImp(null, true);
 							label.Text = values[i + 1];
-							min = values2[i + 1];
+							min = minutes[i + 1];
 							return;
 						}
 					}
@@ -387,7 +387,7 @@ namespace AppManager
 						{
 							SwitchImp(null, true);
 							label.Text = values[i - 1];
-							min = values2[i - 1];
+							min = minutes[i - 1];
 							return;
 						}
 					}
@@ -453,12 +453,12 @@ namespace AppManager
 		/// </summary>
 		private void button2_Click(object sender, EventArgs e)
 		{
-			IsON1 = !IsON1;
+			soloOn = !soloOn;
 
-			if (IsON1)
+			if (soloOn)
 			{
 				SetRules();
-				IsON1 = active;
+				soloOn = active;
 				SwitchImp(button2, active);
 				if (!active) new Notyfication().Loading("Не удалось создать правила брандмауэра", true, 3500);
 			}
