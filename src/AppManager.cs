@@ -257,19 +257,19 @@ namespace AppManager
                     {
                         // Encoding.Default is the system ANSI code page, so the profile text is
                         // written in that encoding and not as UTF-8.
-                        byte[] toWrite = Encoding.Default.GetBytes(Properties.Resources.Default);
-                        byte[] toWrite1 = Encoding.Default.GetBytes(Properties.Resources.xbox);
+                        byte[] defaultProfile = Encoding.Default.GetBytes(Properties.Resources.Default);
+                        byte[] xboxProfile = Encoding.Default.GetBytes(Properties.Resources.xbox);
                         try
                         {
                             // Removing 14 characters drops "DS4Windows.exe" but keeps the path
                             // separator. An existing Default.xml in Profiles is overwritten.
-                            using (FileStream sw1 = File.Create(pDS4w.Remove(pDS4w.Length - 14) + @"\Profiles\" + "Default.xml"))
+                            using (FileStream file = File.Create(pDS4w.Remove(pDS4w.Length - 14) + @"\Profiles\" + "Default.xml"))
                             {
-                                sw1.Write(toWrite, 0, Convert.ToInt32(toWrite.Length));
+                                file.Write(defaultProfile, 0, defaultProfile.Length);
                             }
-                            using (FileStream sw1 = File.Create(pDS4w.Remove(pDS4w.Length - 14) + @"\Profiles\" + "xbox.xml"))
+                            using (FileStream file = File.Create(pDS4w.Remove(pDS4w.Length - 14) + @"\Profiles\" + "xbox.xml"))
                             {
-                                sw1.Write(toWrite1, 0, Convert.ToInt32(toWrite1.Length));
+                                file.Write(xboxProfile, 0, xboxProfile.Length);
                             }
                             new Notyfication().Loading("Профили для DS4Windows\nбыли загружены", false, 3500);
                         }
@@ -542,9 +542,9 @@ namespace AppManager
             // 100 and step 0.5, red is 200*0.5 + 100*0.5 = 150. The result stays between the two
             // values, so FromArgb never gets a value out of range.
             int red = (int)((currentColor.R * (1 - step)) + (targetColor.R * step));
-            int gren = (int)((currentColor.G * (1 - step)) + (targetColor.G * step));
+            int green = (int)((currentColor.G * (1 - step)) + (targetColor.G * step));
             int blue = (int)((currentColor.B * (1 - step)) + (targetColor.B * step));
-            AppMan.ForeColor = Color.FromArgb(red, gren, blue);
+            AppMan.ForeColor = Color.FromArgb(red, green, blue);
             step += .03f; // check this value to set transition speed 
         }
 
@@ -918,12 +918,12 @@ namespace AppManager
                 }
                 else if (fileName == "Discord.exe")
                 {
-                    string UsersFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                    string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                     // Removing 8 characters strips "\Roaming" from the roaming AppData folder and
                     // leaves the AppData folder, to which "\Local\Discord\" is added.
                     // GetDirectories throws if that folder does not exist, and the caller's catch
                     // turns this into a single error text.
-                    string path = UsersFolder.Remove(UsersFolder.Length - 8) + @"\Local\Discord\";
+                    string path = appData.Remove(appData.Length - 8) + @"\Local\Discord\";
                     string[] folders = Directory.GetDirectories(path);
                     foreach (var folder in folders)
                     {
