@@ -111,10 +111,7 @@ namespace AppManager
 				ordAddresses.Add(GetIntFromIp(addr), addr);
 			}
 
-			var ordIpsList = ordAddresses.Select(kvp => kvp.Value).ToList();
-			var constructedIpRange = ConstructRange(ordIpsList);
-
-			return constructedIpRange;
+			return ConstructRange(ordAddresses.Select(kvp => kvp.Value).ToList());
 		}
 
 		private static uint GetIntFromIp(IPAddress address)
@@ -122,8 +119,7 @@ namespace AppManager
 			var b = address.GetAddressBytes();
 			if (BitConverter.IsLittleEndian)
 				Array.Reverse(b);
-			var returnValue = BitConverter.ToUInt32(b, 0);
-			return returnValue;
+			return BitConverter.ToUInt32(b, 0);
 		}
 
 		private static string Add(IPAddress address)
@@ -132,18 +128,14 @@ namespace AppManager
 			// back.
 			var b = new IPAddress(GetIntFromIp(address) + 1).GetAddressBytes();
 			Array.Reverse(b);
-			var returnAddr = new IPAddress(b).ToString();
-
-			return returnAddr;
+			return new IPAddress(b).ToString();
 		}
 
-		private static string Substract(IPAddress address)
+		private static string Subtract(IPAddress address)
 		{
 			var b = new IPAddress(GetIntFromIp(address) - 1).GetAddressBytes();
 			Array.Reverse(b);
-			var returnAddr = new IPAddress(b).ToString();
-
-			return returnAddr;
+			return new IPAddress(b).ToString();
 		}
 
 		private static string ConstructRange(List<IPAddress> list)
@@ -153,7 +145,7 @@ namespace AppManager
 				var ranges = "1.1.1.1-";
 				foreach (var ipAddr in list)
 				{
-					ranges = ranges + Substract(ipAddr) + "," + Add(ipAddr) + "-";
+					ranges = ranges + Subtract(ipAddr) + "," + Add(ipAddr) + "-";
 				}
 				ranges = ranges + "255.255.255.254";
 

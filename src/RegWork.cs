@@ -32,14 +32,10 @@ namespace AppManager
 		/// </summary>
 		public static string GetOpen(string name, string path)
 		{
-			string Info;
-
 			using (var key = Registry.CurrentUser.OpenSubKey(path ?? ""))
 			{
-				Info = key.GetValue(name ?? "").ToString();
+				return key.GetValue(name ?? "").ToString();
 			}
-
-			return Info;
 		}
 
 		public static void SetOpen(string name, dynamic value)
