@@ -53,7 +53,7 @@ namespace AppManager.Tests
 			var rdr2 = Open();
 			var minutes = Ui.Get<Label>(rdr2, "label3");
 			var time = Ui.Get<Label>(rdr2, "label1");
-			foreach (int key in new[] { 68, 68, 65, 65 }) Ui.Call(rdr2, "RDR2_KeyDown", rdr2, new KeyEventArgs((Keys)key));
+			foreach (Keys key in new[] { Keys.D, Keys.D, Keys.A, Keys.A }) Ui.Call(rdr2, "RDR2_KeyDown", rdr2, new KeyEventArgs(key));
 			Assert.Equal("<20m>", minutes.Text);
 			Assert.Equal(20, Ui.Get<int>(rdr2, "min"));
 
@@ -68,7 +68,7 @@ namespace AppManager.Tests
 			// Turned on again within the second, only the new countdown runs; closing the window ends it.
 			var shown = new List<string>();
 			time.TextChanged += (s, e) => shown.Add(time.Text);
-			Ui.Call(rdr2, "RDR2_KeyDown", rdr2, new KeyEventArgs((Keys)68));
+			Ui.Call(rdr2, "RDR2_KeyDown", rdr2, new KeyEventArgs(Keys.D));
 			Ui.Get<Button>(rdr2, "button1").PerformClick();
 			Assert.True(Ui.Until(() => shown.Contains("00:29:58")));
 			Assert.DoesNotContain(shown, text => text.StartsWith("00:19"));
